@@ -30,7 +30,7 @@ public class Example
             }
             ball.SendMessage("FixedUpdate");
             ball.SendMessage("Update");
-            Console.WriteLine($"velocity {body.velocity.z}, scale {fx.transform.localScale.x}");
+            Console.WriteLine($"velocity {body.velocity.z}, scale {ball.transform.localScale.x}");
         }
     }
 }
