@@ -19,7 +19,10 @@ public class AddForce : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-
+        if(Input.GetKeyUp(KeyCode.Escape))
+        {
+            Application.Quit();
+        }
     }
 
     /// <summary>
@@ -37,10 +40,6 @@ public class AddForce : MonoBehaviour
         if (Input.GetKey(KeyCode.UpArrow))
         {
             _rigidbody.AddForce( x,  y,  z);
-        }
-        if(Input.GetKeyUp(KeyCode.Escape))
-        {
-            Application.Quit();
         }
     }
 }
