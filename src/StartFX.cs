@@ -40,7 +40,7 @@ public class StartFX : MonoBehaviour
         {
             // The effect spawns at Prefab's position, which may differ from this object, and is
             // destroyed 1.5 seconds later.
-            Destroy(Instantiate(PrefabFX, pos, Quaternion.identity) as GameObject, 1.5f);
+            Destroy(Instantiate(PrefabFX, pos, Quaternion.identity), 1.5f);
             b = false;
             // Hiding by zero scale leaves the Rigidbody and collider active; Space restores scale
             // 1 and puts the body to sleep.
