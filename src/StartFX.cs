@@ -18,9 +18,9 @@ public class StartFX : MonoBehaviour
     /// <summary>
     /// Matches by exact object name, so only objects named "Anchor" set the flag.
     /// </summary>
-    private void OnCollisionEnter(Collision AnchorColl)
+    private void OnCollisionEnter(Collision collision)
     {
-        if (AnchorColl.gameObject.name == "Anchor")
+        if (collision.gameObject.name == "Anchor")
         {
             b = true;
         }
